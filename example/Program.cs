@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Linq;
 
 // Plays the part of the game's own scripts: usage CAMPAIGN [CURRENT OPTION...]
 CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
@@ -19,7 +18,7 @@ while (camera.isRunning) {
 camera.Complete();
 
 if (args.Length > 2) {
-    var options = new AltActionSet<string>(args.Skip(2).ToArray());
+    var options = new AltActionSet<string>(args[2..]);
     Console.WriteLine($"after {args[1]}: {options.GetCycledResult(args[1])}");
 }
 
