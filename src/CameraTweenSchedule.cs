@@ -100,7 +100,7 @@ using UnityEngine;
 				tweenSchedulePositionZ.AddSchedule(0.0f, tMax, 13.0f);
 
 				tweenScheduleElevation.AddSchedule(0.0f, 6.0f, 35.0f);
-				tweenScheduleElevation.AddSchedule(0.0f, tMax, 30.0f);
+				tweenScheduleElevation.AddSchedule(6.0f, tMax, 30.0f);
 
 				tweenScheduleZoom.AddSchedule(0.0f, tMax, -1.2f);
 

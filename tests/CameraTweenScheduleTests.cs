@@ -44,10 +44,10 @@ public class CameraTweenScheduleTests {
     }
 
     [Fact]
-    public void CampaignThreeBlendsItsOverlappingElevationSegments() {
+    public void CampaignThreeStartsItsSecondElevationSegmentAfterTheFirst() {
         var camera = Start(3);
-        Frames(camera, 6);
-        Assert.Equal(29.0625f, camera.tweenScheduleElevation.currentValue, 4);
+        Frames(camera, 14);
+        Assert.Equal(32.5f, camera.tweenScheduleElevation.currentValue, 4);
     }
 
     [Fact]
